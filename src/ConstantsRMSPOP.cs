@@ -1,0 +1,11 @@
+namespace MELDADEX.RMSPOP.Common
+{
+    public class ConstantsRMSPOP
+    {
+        public const string apostrophe = "&apos;";
+
+        public ConstantsRMSPOP()
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace MELDADEX.RMSPOP.Common
+{
+    /// <summary>
+    /// Process-wide static state shared by all callers; both values start at zero, unvalidated.
+    /// </summary>
+    class MaskEditorConfiguration
+    {
+        private static short _matrix = 0;
+        private static short _Dimension = 0;
+        public static short Matrix
+        {
+            get { return _matrix; }
+            set { _matrix = value; }
+        }
+        public static short Dimension
+        {
+            get { return _Dimension; }
+            set { _Dimension = value; }
+        }
+    }
+}
