@@ -76,7 +76,7 @@ namespace MELDADEX.RMSPOP.Common
         {
             bool blnReturn = true;
             long iRet = WritePrivateProfileString(SectionName, KeyName, ItemValue, FileName);
-            if (iRet == 0)
+            if (iRet != 0)
             {
                 blnReturn = true;
             }
@@ -94,7 +94,7 @@ namespace MELDADEX.RMSPOP.Common
             bool blnReturn = true;
             // A null value makes the profile API remove this key from the section.
             long iRet = WritePrivateProfileString(SectionName, KeyName, null, FileName);
-            if (iRet == 0)
+            if (iRet != 0)
             {
                 blnReturn = true;
             }
@@ -112,7 +112,7 @@ namespace MELDADEX.RMSPOP.Common
             bool blnReturn = true;
             // A null key makes the profile API remove the whole section with all its keys.
             long iRet = WritePrivateProfileString(SectionName, null, null, FileName);
-            if (iRet == 0)
+            if (iRet != 0)
             {
                 blnReturn = true;
             }
