@@ -33,7 +33,6 @@ namespace Infragistics.Win.UltraWinEditors
         public ValueListItem SelectedItem
         {
             get { return selectedItem; }
-            set { selectedItem = value; }
         }
 
         /// <summary>
