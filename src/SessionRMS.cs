@@ -47,6 +47,8 @@ namespace MELDADEX.RMSPOP.Common
             _sConnectionString = session._sConnectionString;
             _recStore = session._recStore;
             _text = session._text;
+            _translate = session._translate;
+            _posOptions = session._posOptions;
         }
 
         public Translate Translate

@@ -31,6 +31,10 @@ namespace MELDADEX.RMSPOP.Common.Tests
             Assert.True(session.PosOptions.AlwaysDisplayFindItem);
             Assert.False(session.PosOptions.AlwaysDisplayFindPatient);
             Assert.False(session.PosOptions.AlwaysDisplayFindDoctor);
+
+            var copy = new SessionRMS(session);
+            Assert.True(copy.PosOptions.AlwaysDisplayFindCustomer);
+            Assert.Same(session.Translate, copy.Translate);
         }
 
         [Fact]
