@@ -111,7 +111,7 @@ namespace MELDADEX.RMSPOP.Common
             if (isDec)
                 decValue = intacts.Match(n.ToString()).Value;
 
-            return Convert.ToDecimal(Conversion.Fix(n) + "." + decValue.PadRight(2, '0'));
+            return Convert.ToDecimal(Conversion.Fix(n) + "." + decValue.PadRight(2, '0'), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace MELDADEX.RMSPOP.Common
                     // smallest last.
                     case 1:
                         cEndsIn = val;
-                        bool hasMany = chkEachEndsIn.Select(x => x < cEndsIn).Count() > 1;
+                        bool hasMany = chkEachEndsIn.Count(x => x != 0 && x < cEndsIn) > 0;
                         if (hasMany)
                             tmpVal = chkEachEndsIn.OrderBy(x => cEndsIn - x).Where(x => x != 0).First();
                         else
@@ -287,12 +287,12 @@ namespace MELDADEX.RMSPOP.Common
                     if (min_cValLength == max_lastValLength)
                     {
                         min_cVal = Convert.ToString(Math.Abs(min_cValLength - max_lastValLength));
-                        max_lastVal = Convert.ToString(Convert.ToInt16(min_cVal) + 2);
+                        max_lastVal = Convert.ToString(Convert.ToInt32(min_cVal) + 2);
                     }
                     else
                     {
                         min_cVal = (Conversion.Fix(cVal).ToString()).Substring(0, min_cValLength - max_lastValLength);
-                        max_lastVal = Convert.ToString(Convert.ToInt16(Convert.ToInt16(min_cVal) + 2));
+                        max_lastVal = Convert.ToString(Convert.ToInt32(Convert.ToInt32(min_cVal) + 2));
                     }
                 }
 
@@ -309,8 +309,8 @@ namespace MELDADEX.RMSPOP.Common
                 int sepIndex = lastVal.ToString().Contains(',') ? lastVal.ToString().IndexOf(',') : lastVal.ToString().IndexOf('.');
                 string decimalPart = lastVal.ToString().Substring(sepIndex, lastVal.ToString().Length - sepIndex);
 
-                decimal result_lastVal = Convert.ToInt16(min_cVal) * Convert.ToInt16(max_lastVal_mul) + Convert.ToDecimal(decimalPart);
-                decimal limit_lastVal = Convert.ToInt16(max_lastVal) * Convert.ToInt16(max_lastVal_mul) + Convert.ToDecimal(decimalPart);
+                decimal result_lastVal = Convert.ToInt32(min_cVal) * Convert.ToInt32(max_lastVal_mul) + Convert.ToDecimal(decimalPart);
+                decimal limit_lastVal = Convert.ToInt32(max_lastVal) * Convert.ToInt32(max_lastVal_mul) + Convert.ToDecimal(decimalPart);
 
                 do
                 {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using MELDADEX.RMSPOP.Common;
@@ -21,6 +22,12 @@ namespace MELDADEX.RMSPOP.Common.Tests
             Assert.Equal(12.25M, await bo.Calculate(12.30M, 0, rules));
             Assert.Equal(12.50M, await bo.Calculate(12.30M, 1, rules));
             Assert.Equal(12.25M, await bo.Calculate(12.30M, 2, rules));
+
+            // A comma-decimal culture must not read the padded price's dot as a group mark.
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.Equal(12.50M, await bo.Calculate(12.30M, 1, rules)); }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]
@@ -31,6 +38,10 @@ namespace MELDADEX.RMSPOP.Common.Tests
             Assert.Equal(11.99M, await bo.Calculate(12.34M, 0, rules));
             Assert.Equal(12.99M, await bo.Calculate(12.34M, 1, rules));
             Assert.Equal(11.99M, await bo.Calculate(12.34M, 2, rules));
+
+            // With a whole ending the candidates for 5.20 are 9.99 and 19.99; rounding up takes 9.99.
+            rules = Rules(new PriceRoundingModel { PriceFrom = 0, PriceTo = 100, UseEndsInRule = true, EndsIn = 9.99M });
+            Assert.Equal(9.99M, await bo.Calculate(5.20M, 1, rules));
         }
 
         [Fact]
