@@ -179,9 +179,9 @@ namespace MELDADEX.RMSPOP.Common
             FileInfo fInfo = new FileInfo(sPath);
             long numBytes = fInfo.Length;
             //Open FileStream to read file
-            FileStream fStream = new FileStream(sPath, FileMode.Open, FileAccess.Read);
+            using (FileStream fStream = new FileStream(sPath, FileMode.Open, FileAccess.Read))
             //Use BinaryReader to read file stream into byte array.
-            BinaryReader br = new BinaryReader(fStream);
+            using (BinaryReader br = new BinaryReader(fStream))
             //When you use BinaryReader, you need to supply number of bytes 
             //to read from file.
             //In this case we want to read entire file. 
@@ -202,7 +202,7 @@ namespace MELDADEX.RMSPOP.Common
             using (MemoryStream ms = new MemoryStream())
             {
                 bmp.Save(ms, ImageFormat.Jpeg);
-                return ms.GetBuffer();
+                return ms.ToArray();
             }
         }
 
@@ -259,6 +259,7 @@ namespace MELDADEX.RMSPOP.Common
                     // The white fill shows through transparent areas of the source.
                     grPhoto.FillRectangle(Brushes.White, 0, 0, newWidth, newHeight);
                     grPhoto.DrawImage(PostedFile, 0, 0, newWidth, newHeight);
+                    grPhoto.Dispose();
                     // The caller's bitmap is disposed here, so it must not be used after a resize.
                     PostedFile.Dispose();
                 }
@@ -284,8 +285,10 @@ namespace MELDADEX.RMSPOP.Common
             DateDetail objDiff = new DateDetail();
             TimeSpan TS = new TimeSpan();
             TS = EndDate.Subtract(StartDate);
-            // Whole years are counted as 365-day blocks, so 800 days gives 2.
+            // Whole years are first counted as 365-day blocks, so 800 days gives 2, then one is
+            // taken off when that anniversary still lies after EndDate, which leap days can cause.
             intYear = TS.Days / 365;
+            if (StartDate.AddYears(intYear) > EndDate) intYear--;
 
             int numberOfMonths = 0;
             // Finds the last month offset, from 0 to 12, that still falls strictly before EndDate.
@@ -436,7 +439,7 @@ namespace MELDADEX.RMSPOP.Common
                 IFormulaEvaluator evaluator = null;
 
                 // Get the excel workbook from the selected path
-                if (filePath.EndsWith(".xlsx"))
+                if (filePath.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                 {
                     workbook = new XSSFWorkbook(stream);                    
                     evaluator = new XSSFFormulaEvaluator(workbook);
@@ -458,11 +461,11 @@ namespace MELDADEX.RMSPOP.Common
                 {
                     IRow row = sheet.GetRow(i);
                     List<string> rowList = new List<string>();
-                    for (int j = row.FirstCellNum; j < cellCount; j++)
+                    for (int j = 0; j < cellCount; j++)
                     {
-                        // An empty cell evaluates to null and is stored as an empty string, so
-                        // every row has the same column positions.
-                        string cellValue = evaluator.Evaluate(row.GetCell(j))?.FormatAsString();
+                        // An empty cell, or any cell of an empty row, evaluates to null and is
+                        // stored as an empty string, so every row has the same column positions.
+                        string cellValue = evaluator.Evaluate(row?.GetCell(j))?.FormatAsString();
                         if (!string.IsNullOrEmpty(cellValue))
                             // Read the file in String format and remove the double quote characters that may present in the beginning and end of the value. If not removed those values get wrongly written to the file.
                             rowList.Add(Regex.Replace(cellValue, "^\"|\"$", string.Empty));

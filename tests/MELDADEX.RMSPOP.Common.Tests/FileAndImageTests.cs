@@ -24,6 +24,8 @@ namespace MELDADEX.RMSPOP.Common.Tests
                 File.WriteAllLines(CommonHelper.FilePath, new[] { "Code", "Price" });
                 Assert.Equal(new[] { "Code", "Price" }, CommonHelper.ReadColumnFile(CommonHelper.FilePath));
                 Assert.Equal(File.ReadAllBytes(CommonHelper.FilePath), CommonHelper.ReadFile(CommonHelper.FilePath));
+                // ReadFile leaves the file free for an exclusive open.
+                using (new FileStream(CommonHelper.FilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
 
                 CommonHelper.CreateFile(dir, "columns.txt");
                 Assert.Equal(0, new FileInfo(CommonHelper.FilePath).Length);

@@ -18,6 +18,12 @@ namespace MELDADEX.RMSPOP.Common.Tests
             Assert.Equal(1252, diff.TotalDays);
             Assert.Equal(3.5M, diff.Age);
 
+            // Four 365-day blocks end one day before the fourth anniversary, so only three years.
+            var leap = (DateDetail)CommonHelper.DateDiff(new DateTime(2020, 3, 1), new DateTime(2024, 2, 29));
+            Assert.Equal(3, leap.Years);
+            Assert.Equal(11, leap.Months);
+            Assert.Equal(28, leap.Days);
+
             var none = (DateDetail)CommonHelper.DateDiff(new DateTime(2023, 6, 20), new DateTime(2020, 1, 15));
             Assert.Equal(0, none.TotalDays);
             Assert.Equal(0, none.Years);

@@ -21,6 +21,10 @@ namespace MELDADEX.RMSPOP.Common.Tests
             row.CreateCell(0).SetCellValue("Pen");
             row.CreateCell(1).SetCellValue(2);
             row.CreateCell(2).SetCellFormula("B2*3");
+            // Row 2 stays empty and row 3 has a blank first column.
+            row = sheet.CreateRow(3);
+            row.CreateCell(1).SetCellValue(4);
+            row.CreateCell(2).SetCellFormula("B4*3");
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
             using (var fs = File.Create(path))
                 workbook.Write(fs);
@@ -36,8 +40,10 @@ namespace MELDADEX.RMSPOP.Common.Tests
             try
             {
                 var rows = CommonHelper.ReadExcelContent(path);
-                Assert.Single(rows);
+                Assert.Equal(3, rows.Count);
                 Assert.Equal(new[] { "Pen", "2", "6" }, rows[0]);
+                Assert.Equal(new[] { "", "", "" }, rows[1]);
+                Assert.Equal(new[] { "", "4", "12" }, rows[2]);
             }
             finally { File.Delete(path); }
         }
