@@ -227,7 +227,7 @@ namespace MELDADEX.RMSPOP.Common
             {
                 // This matches a UIElement by its Caption attribute and returns that element's
                 // inner text, and with no match the input is returned.
-                objNode = objFormNode.SelectSingleNode(GnUIElementCaptionXPath + "='" + strText + "']");
+                objNode = objFormNode.SelectSingleNode(GnUIElementCaptionXPath + "=" + XPathLiteral(strText) + "]");
                 if (objNode != null)
                 {
                     strTemp = objNode.InnerText;
@@ -238,6 +238,19 @@ namespace MELDADEX.RMSPOP.Common
                 }
             }
             return strTemp;
+        }
+
+        /// <summary>
+        /// Quotes a caption as an XPath string literal. XPath has no escape, so a caption with an
+        /// apostrophe is put in double quotes, and one with both quote marks is joined by concat.
+        /// </summary>
+        private static string XPathLiteral(string strText)
+        {
+            if (strText == null || !strText.Contains("'"))
+                return "'" + strText + "'";
+            if (!strText.Contains("\""))
+                return "\"" + strText + "\"";
+            return "concat('" + strText.Replace("'", "', \"'\", '") + "')";
         }
 
         /// <summary>
@@ -253,7 +266,7 @@ namespace MELDADEX.RMSPOP.Common
             }
             else
             {
-                objNode = objMessageNode.SelectSingleNode(GnUIElementCaptionXPath + "='" + strText + "']");
+                objNode = objMessageNode.SelectSingleNode(GnUIElementCaptionXPath + "=" + XPathLiteral(strText) + "]");
                 if (objNode != null)
                 {
                     strTemp = objNode.InnerText;

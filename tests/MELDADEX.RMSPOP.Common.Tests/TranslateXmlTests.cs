@@ -10,7 +10,8 @@ namespace MELDADEX.RMSPOP.Common.Tests
         public void TranslatesCaptionsOfTheSetForm()
         {
             var doc = new XmlDocument();
-            doc.LoadXml("<Forms><Form Name='Login'><UIElement Caption='User'>Utilisateur</UIElement></Form>" +
+            doc.LoadXml("<Forms><Form Name='Login'><UIElement Caption='User'>Utilisateur</UIElement>" +
+                        "<UIElement Caption=\"Don't save\">Ne pas enregistrer</UIElement></Form>" +
                         "<Form Name='Message'><UIElement Caption='Saved'>Enregistré</UIElement></Form></Forms>");
             var translate = new Translate(doc);
             Assert.Equal("User", translate.NetTranslateString("User"));
@@ -18,6 +19,7 @@ namespace MELDADEX.RMSPOP.Common.Tests
             translate.SetForm("Login");
             Assert.Equal("Utilisateur", translate.NetTranslateString("User"));
             Assert.Equal("Password", translate.NetTranslateString("Password"));
+            Assert.Equal("Ne pas enregistrer", translate.NetTranslateString("Don't save"));
 
             translate.SetForm("Unknown");
             Assert.Equal("User", translate.NetTranslateString("User"));
