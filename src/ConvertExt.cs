@@ -108,7 +108,7 @@ namespace MELDADEX.RMSPOP.Common
             CheckEnumType(t);
             if (String.IsNullOrEmpty(val))
                 throw new ArgumentNullException("value");
-            if (!Enum.IsDefined(t, val))
+            if (!Array.Exists(Enum.GetNames(t), name => string.Equals(name, val, StringComparison.OrdinalIgnoreCase)))
                 throw new ArgumentOutOfRangeException();
             return (T)Enum.Parse(t, val, true);            
         }
@@ -126,7 +126,7 @@ namespace MELDADEX.RMSPOP.Common
             CheckEnumType(t);
             if (String.IsNullOrEmpty(val))
                 return defval;
-            if (!Enum.IsDefined(t, val))
+            if (!Array.Exists(Enum.GetNames(t), name => string.Equals(name, val, StringComparison.OrdinalIgnoreCase)))
                 return defval;
             return (T)Enum.Parse(t, val, true);            
         }

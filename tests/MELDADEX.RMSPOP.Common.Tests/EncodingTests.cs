@@ -18,7 +18,7 @@ namespace MELDADEX.RMSPOP.Common.Tests
             Assert.Equal(StoreType.HQ, ConvertExt.ObjectToEnum(null, StoreType.HQ));
             Assert.Equal(LogonResult.Fail, ConvertExt.ObjectToEnum(9, typeof(LogonResult), LogonResult.Fail));
             Assert.Equal(StoreType.HQ, ConvertExt.TextToEnum<StoreType>("HQ"));
-            Assert.Equal(StoreType.QS, ConvertExt.TextToEnum("hq", StoreType.QS));
+            Assert.Equal(StoreType.HQ, ConvertExt.TextToEnum("hq", StoreType.QS));
             Assert.Equal(StoreType.HQ, ConvertExt.TextToEnum("", StoreType.HQ));
             Assert.Equal(2, ConvertExt.EnumToObject(LogonResult.Abort));
             Assert.Equal("Abort", ConvertExt.EnumToText(LogonResult.Abort));
