@@ -38,8 +38,8 @@ namespace MELDADEX.RMSPOP.Common
             _posOptions = new POSOptions();
         }
         /// <summary>
-        /// The listed fields are copied as-is, so both sessions refer to the same store record and
-        /// text resource.
+        /// The listed fields are copied as-is, so both sessions refer to the same store record, text
+        /// resource, translation and POS options.
         /// </summary>
         public SessionRMS(SessionRMS session)
         {
