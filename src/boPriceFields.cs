@@ -292,7 +292,7 @@ namespace MELDADEX.RMSPOP.Common
                     else
                     {
                         min_cVal = (Conversion.Fix(cVal).ToString()).Substring(0, min_cValLength - max_lastValLength);
-                        max_lastVal = Convert.ToString(Convert.ToInt32(Convert.ToInt32(min_cVal) + 2));
+                        max_lastVal = Convert.ToString(Convert.ToInt32(min_cVal) + 2);
                     }
                 }
 
