@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
-using MELDADEX.RMSPOP.Common;
 using MELDADEX.APP.Resources;
 using System.Threading.Tasks;
 
@@ -106,10 +105,10 @@ namespace MELDADEX.RMSPOP.Common
             string decValue = "";
             // Takes the digits after either separator, since decimal.ToString follows the current
             // culture.
-            var intacts = new Regex("(?<=[\\.\\,])[0-9]+");
-            var isDec = intacts.IsMatch(n.ToString());
+            var fractionDigits = new Regex("(?<=[\\.\\,])[0-9]+");
+            var isDec = fractionDigits.IsMatch(n.ToString());
             if (isDec)
-                decValue = intacts.Match(n.ToString()).Value;
+                decValue = fractionDigits.Match(n.ToString()).Value;
 
             return Convert.ToDecimal(Conversion.Fix(n) + "." + decValue.PadRight(2, '0'), CultureInfo.InvariantCulture);
         }
@@ -121,7 +120,6 @@ namespace MELDADEX.RMSPOP.Common
         private decimal GetValue(decimal val, decimal[] chkEachEndsIn, int EndsInOption)
         {
             decimal tmpVal = 0;
-            decimal cEndsIn = val;
             bool singleRuleExists = (chkEachEndsIn.Count(x => x != 0) == 1);
 
             // Candidates are filled from slot 0, so a lone one always sits in slot 0.
@@ -136,25 +134,22 @@ namespace MELDADEX.RMSPOP.Common
                     // Ordering by val minus candidate puts the largest candidate first and the
                     // smallest last.
                     case 1:
-                        cEndsIn = val;
-                        bool hasMany = chkEachEndsIn.Count(x => x != 0 && x < cEndsIn) > 0;
+                        bool hasMany = chkEachEndsIn.Count(x => x != 0 && x < val) > 0;
                         if (hasMany)
-                            tmpVal = chkEachEndsIn.OrderBy(x => cEndsIn - x).Where(x => x != 0).First();
+                            tmpVal = chkEachEndsIn.OrderBy(x => val - x).Where(x => x != 0).First();
                         else
-                            tmpVal = chkEachEndsIn.OrderBy(x => cEndsIn - x).Where(x => x != 0).Last();
+                            tmpVal = chkEachEndsIn.OrderBy(x => val - x).Where(x => x != 0).Last();
                         break;
 
                     case 2:
-                        cEndsIn = val;
                         // Takes the smallest candidate.
-                        tmpVal = chkEachEndsIn.Where(x => x != 0).OrderBy(x => cEndsIn - x).Last();
+                        tmpVal = chkEachEndsIn.Where(x => x != 0).OrderBy(x => val - x).Last();
                         break;
 
                     default:
-                        cEndsIn = val;
                         // Takes the nearest candidate. OrderBy is stable and candidates are stored
                         // in ascending order, so on a tie the lower one wins.
-                        tmpVal = chkEachEndsIn.OrderBy(x => Math.Abs(cEndsIn - x)).Where(x => x != 0).First();
+                        tmpVal = chkEachEndsIn.OrderBy(x => Math.Abs(val - x)).Where(x => x != 0).First();
                         break;
                 }
             }
@@ -170,7 +165,7 @@ namespace MELDADEX.RMSPOP.Common
         {
             if (_priceRounding.Count() == 0) return 0M;
 
-            decimal tmp_diff = new decimal();
+            decimal floor = new decimal();
             decimal ret = new decimal();
             decimal step = 0.1M;
 
@@ -189,14 +184,14 @@ namespace MELDADEX.RMSPOP.Common
 
                     // From the second rule on, a rule only counts if its PriceTo is at least this
                     // floor.
-                    tmp_diff = rule.PriceFrom;
+                    floor = rule.PriceFrom;
                 }
 
                 // A PriceTo of zero marks an unused rule. After each used rule the floor becomes
                 // its PriceTo plus 0.1, e.g. 9.99 gives 10.09.
-                if (rule.PriceTo != decimal.Zero && rule.PriceTo >= tmp_diff)
+                if (rule.PriceTo != decimal.Zero && rule.PriceTo >= floor)
                 {
-                    tmp_diff = rule.PriceTo + step;
+                    floor = rule.PriceTo + step;
 
                     // The first rule whose PriceTo reaches cVal ends the search. This holds even
                     // if the rule has neither option set, which leaves 0.
@@ -219,8 +214,7 @@ namespace MELDADEX.RMSPOP.Common
         /// </summary>
         public decimal CalculateByRule(decimal cVal, PriceRoundingModel oEntry, int Method)
         {
-            decimal newNet = new decimal();
-            newNet = this.Convert001To00(cVal);
+            decimal newNet = this.Convert001To00(cVal);
 
             // Skipping MultipleOf zero keeps the division from dividing by zero.
             if (oEntry.UseMultipleOfRule & oEntry.MultipleOf != decimal.Zero)
@@ -267,7 +261,7 @@ namespace MELDADEX.RMSPOP.Common
         {
             string min_cVal = "";
             string max_lastVal = "";
-            int flag = 0;
+            int candidateCount = 0;
             decimal[] chkEachEndsIn = new decimal[30];
 
             // For an ending with a whole part, such as 9.99, candidates keep cVal's leading digits
@@ -316,11 +310,11 @@ namespace MELDADEX.RMSPOP.Common
                 {
                     if (result_lastVal.ToString().EndsWith(lastVal.ToString()))
                     {
-                        chkEachEndsIn[flag] = result_lastVal;
+                        chkEachEndsIn[candidateCount] = result_lastVal;
                         // Two values ending in the same whole digits differ by at least 10, so
                         // after a match the next 9 plus 1 are skipped.
                         result_lastVal = result_lastVal + 9;
-                        flag = flag + 1;
+                        candidateCount = candidateCount + 1;
                     }
                     result_lastVal = result_lastVal + 1;
                 } while (result_lastVal <= limit_lastVal);
@@ -336,9 +330,9 @@ namespace MELDADEX.RMSPOP.Common
             }
             else
             {
-                Regex intacts = new Regex("(?<=[\\.\\,])[0-9]+");
-                bool found = intacts.IsMatch(cVal.ToString());
-                if (found) max_lastVal = intacts.Match(cVal.ToString()).Value;
+                Regex fractionDigits = new Regex("(?<=[\\.\\,])[0-9]+");
+                bool found = fractionDigits.IsMatch(cVal.ToString());
+                if (found) max_lastVal = fractionDigits.Match(cVal.ToString()).Value;
                 else
                     max_lastVal = "00";
                 int low_Comp_Val = 0;
@@ -354,12 +348,12 @@ namespace MELDADEX.RMSPOP.Common
                 low_Comp_Val = Convert.ToInt32(cVal * Convert.ToInt32(low_Comp_Val_mul));
 
                 string low_Comp_Val_result = null;
-                Regex intacts_lastVal = new Regex("(?<=[\\.\\,])[0-9]+");
-                bool atleast_One_Match_Found = intacts_lastVal.IsMatch(lastVal.ToString());
+                Regex fractionDigits_lastVal = new Regex("(?<=[\\.\\,])[0-9]+");
+                bool atleast_One_Match_Found = fractionDigits_lastVal.IsMatch(lastVal.ToString());
                 if (atleast_One_Match_Found)
                 {
-                    low_Comp_Val_result = intacts_lastVal.Match(lastVal.ToString()).Value;
-                    int low_Comp_Val_result_Count = Convert.ToInt32(low_Comp_Val_result.Count());
+                    low_Comp_Val_result = fractionDigits_lastVal.Match(lastVal.ToString()).Value;
+                    int low_Comp_Val_result_Count = low_Comp_Val_result.Count();
                     // Pads the ending's fraction to cVal's width, e.g. 0.9 against 12.34 becomes
                     // 90.
                     while (low_Comp_Val_result_Count < max_lastVal.Count())
@@ -385,8 +379,8 @@ namespace MELDADEX.RMSPOP.Common
                 {
                     if (Convert.ToString(k).EndsWith(low_Comp_Val_result.ToString()))
                     {
-                        chkEachEndsIn[flag] = Convert.ToDecimal(k) / Convert.ToInt32(low_Comp_Val_mul);
-                        flag = flag + 1;
+                        chkEachEndsIn[candidateCount] = Convert.ToDecimal(k) / Convert.ToInt32(low_Comp_Val_mul);
+                        candidateCount = candidateCount + 1;
                     }
                     k = k + 1;
                 } while (k <= highVal);
