@@ -21,7 +21,6 @@ namespace MELDADEX.RMSPOP.Common
         }
         public static int SelectDataValue(UltraComboEditor cmb)
         {
-            int mIntCheck = 0;
             // Returns 0 when nothing is selected, so callers cannot tell this apart from a real ID
             // of 0.
             if (cmb.SelectedItem == null)
@@ -29,8 +28,7 @@ namespace MELDADEX.RMSPOP.Common
             else
             {
                 // The item's DataValue must convert to int, or this throws.
-                mIntCheck = Convert.ToInt32(cmb.SelectedItem.DataValue);
-                return mIntCheck;
+                return Convert.ToInt32(cmb.SelectedItem.DataValue);
             }
         }
 
@@ -39,13 +37,11 @@ namespace MELDADEX.RMSPOP.Common
         /// </summary>
         public static Object SelectDataValueList(UltraComboEditor cmb)
         {
-            Object mIntCheck;
             if (cmb.SelectedItem == null)
                 return null;
             else
             {
-                mIntCheck = cmb.SelectedItem.ListObject;
-                return mIntCheck;
+                return cmb.SelectedItem.ListObject;
             }
         }
         public static void FillCombo(UltraComboEditor cmb, DataTable dt, string strDisplayMember, int intSelectedIndex)

@@ -283,8 +283,7 @@ namespace MELDADEX.RMSPOP.Common
             int intYear = 0;
             int intDay = 0;
             DateDetail objDiff = new DateDetail();
-            TimeSpan TS = new TimeSpan();
-            TS = EndDate.Subtract(StartDate);
+            TimeSpan TS = EndDate.Subtract(StartDate);
             // Whole years are first counted as 365-day blocks, so 800 days gives 2, then one is
             // taken off when that anniversary still lies after EndDate, which leap days can cause.
             intYear = TS.Days / 365;

@@ -143,8 +143,7 @@ namespace MELDADEX.RMSPOP.Common
 
             Type t = val.GetType();
             CheckEnumType(t);
-            object num = Convert.ChangeType(val, Enum.GetUnderlyingType(t));
-            return num;            
+            return Convert.ChangeType(val, Enum.GetUnderlyingType(t));
         }
 
         /// <summary>

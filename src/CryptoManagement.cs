@@ -35,8 +35,7 @@ namespace MELDADEX.RMSPOP.Common
 
             for (int i = 0; i < arrayOfByte.Length; i++)
             {
-                byte num = arrayOfByte[i];
-                ret.AppendFormat("{0:X2}", num);
+                ret.AppendFormat("{0:X2}", arrayOfByte[i]);
             }
             return ret.ToString();
         }

@@ -312,8 +312,7 @@ namespace MELDADEX.RMSPOP.Common
                 }
                 else if (objType == typeof(UltraComboEditor))
                 {
-                    UltraComboEditor objComboEditor = new UltraComboEditor();
-                    objComboEditor = (UltraComboEditor)objControl;
+                    UltraComboEditor objComboEditor = (UltraComboEditor)objControl;
                     // Only each item's display text changes, and the item values are left as they
                     // were.
                     foreach (ValueListItem vl in objComboEditor.Items)
