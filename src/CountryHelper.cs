@@ -18,7 +18,7 @@ namespace MELDADEX.RMSPOP.Common
                 var json = GetCountryJson("CountryData.json");
 
 
-                return JsonConvert.DeserializeObject<CountryData>(@json);
+                return JsonConvert.DeserializeObject<CountryData>(json);
 
      
 

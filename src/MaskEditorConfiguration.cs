@@ -6,7 +6,7 @@ namespace MELDADEX.RMSPOP.Common
     class MaskEditorConfiguration
     {
         private static short _matrix = 0;
-        private static short _Dimension = 0;
+        private static short _dimension = 0;
         public static short Matrix
         {
             get { return _matrix; }
@@ -14,8 +14,8 @@ namespace MELDADEX.RMSPOP.Common
         }
         public static short Dimension
         {
-            get { return _Dimension; }
-            set { _Dimension = value; }
+            get { return _dimension; }
+            set { _dimension = value; }
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Reflection;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Common;
 using MELDADEX.APP.Resources;
-using MELDADEX.RMSPOP.Common;
 
 namespace MELDADEX.RMSPOP.Common
 {
@@ -26,7 +25,7 @@ namespace MELDADEX.RMSPOP.Common
             get { return m_blnGMROIViewable; }
             set { m_blnGMROIViewable = value; }
         }
-		public SessionRMS(dbConnection cn) : base ()
+		public SessionRMS(dbConnection cn)
 		{
 			_cn = cn;
 			// The string is read once here. Later changes to AppSettings do not reach this
