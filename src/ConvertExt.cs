@@ -108,7 +108,7 @@ namespace MELDADEX.RMSPOP.Common
             CheckEnumType(t);
             if (String.IsNullOrEmpty(val))
                 throw new ArgumentNullException("value");
-            if (!Array.Exists(Enum.GetNames(t), name => string.Equals(name, val, StringComparison.OrdinalIgnoreCase)))
+            if (!IsNameOf(t, val))
                 throw new ArgumentOutOfRangeException();
             return (T)Enum.Parse(t, val, true);            
         }
@@ -126,9 +126,18 @@ namespace MELDADEX.RMSPOP.Common
             CheckEnumType(t);
             if (String.IsNullOrEmpty(val))
                 return defval;
-            if (!Array.Exists(Enum.GetNames(t), name => string.Equals(name, val, StringComparison.OrdinalIgnoreCase)))
+            if (!IsNameOf(t, val))
                 return defval;
             return (T)Enum.Parse(t, val, true);            
+        }
+
+        /// <summary>
+        /// True when val names a member of the enum type t in any letter case, as Enum.Parse with
+        /// ignoreCase accepts it.
+        /// </summary>
+        private static bool IsNameOf(Type t, string val)
+        {
+            return Array.Exists(Enum.GetNames(t), name => string.Equals(name, val, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
